@@ -1,12 +1,4 @@
-using CommonClass;
-using EquipCore;
-using HalconDotNet;
-using Interface;
-using Kintai.Core;
-using Kintai.ToolCore;
 using Kintai.VisionCore;
-using Kintai.VisionDebug;
-using ZalbetoLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,7 +6,6 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using ToolBase;
-using AutoMachine;
 
 namespace ZenviNo
 {

@@ -116,6 +116,8 @@ namespace ZenviNo
                 // Selectindex is 1-based: row 0 is stored as 1, and 0 or less means nothing is
                 // selected.
                 dataoperate.Selectindex = e.RowIndex + 1;
+                // The variable's settings screen; its edits are in the steps saved below.
+                new UI_Dataset { ModuleObjBase = dataoperate }.ShowDialog();
             }
             Project.loadProject = false;
             Cthread.FindJobByName(UI_Tool.M_instance.jobView.SelectedNode.Text).Serialtoollist("变量定义");
