@@ -64,9 +64,6 @@ namespace ZenviNo
                 // Existing outputs are cleared first, so a variable that fails or is skipped
                 // leaves no stale value behind from an earlier run.
                 DelectOutput();
-                // An operand whose link is blank keeps its current text rather than reading a step
-                // output.
-                string Valuestr0 = "0", Valuestr1 = "0";
                 int desData1 = 0;
                 double desData3 = 0d;
                 string desData5 = "";
@@ -75,6 +72,8 @@ namespace ZenviNo
                 if (unitCell == null) unitCell = GetJoeName();
                 for (int i = 0; i < dataoplist.Count; i++)
                 {
+                    // An operand whose link is blank is "0" rather than reading a step output.
+                    string Valuestr0 = "0", Valuestr1 = "0";
                     if (dataoplist[i].Linkstr0 != null && dataoplist[i].Linkstr0 != string.Empty)
                     { 
                     if (Cthread.FindJobByID(ModuleParam.ProjectID).GeOutPutParamByNamestring(dataoplist[i].Linkstr0, dataoplist[i].Linktype0) == null)

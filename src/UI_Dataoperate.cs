@@ -174,7 +174,7 @@ namespace ZenviNo
             // entry 2.
             dataoperate.dataoplist.RemoveAt(dataoperate.Selectindex - 1);
             LoadVariable();
-            if (dataoperate.dataoplist.Count > 1)
+            if (dataoperate.dataoplist.Count > 0)
                 dataoperate.Selectindex = 1;
             else
                 dataoperate.Selectindex = -1;

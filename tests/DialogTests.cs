@@ -80,7 +80,7 @@ public class DialogTests : IDisposable
     }
 
     [Fact]
-    public void Delete_RemovesTheSelectedRow_ThenSelectsTheFirstRow()
+    public void Delete_RemovesTheSelectedRow_ThenKeepsARemainingRowSelected()
     {
         for (int i = 0; i < 3; i++) form.button5.PerformClick();
         form.button9.PerformClick();
@@ -91,6 +91,9 @@ public class DialogTests : IDisposable
         Assert.Equal(new[] { "Int0", "Int2" }, Names());
         form.button9.PerformClick();
         Assert.Equal(new[] { "Int2" }, Names());
+        form.button9.PerformClick();
+        Assert.Empty(Names());
+        form.button9.PerformClick();
     }
 
     [Fact]

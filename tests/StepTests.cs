@@ -59,6 +59,18 @@ public class StepTests
     }
 
     [Fact]
+    public void Run_BlankLinkCountsAsZero_NotThePreviousVariablesOperand()
+    {
+        var step = Job();
+        Define(step, "Int", "A", "Int", VaOpera.add, "B", "Int");
+        Define(step, "Int", "", "", VaOpera.add, "", "");
+
+        step.ExeModule();
+
+        Assert.Equal("Int 0", Published(step)["Int1"]);
+    }
+
+    [Fact]
     public void Run_UnresolvedLinkOrBadOperandStopsThePass_DisabledStepPublishesNothing()
     {
         var step = Job();
