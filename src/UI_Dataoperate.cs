@@ -61,8 +61,9 @@ namespace ZenviNo
             tmpTable.Columns.Add("Dataoperate", Type.GetType("System.String"));
             tmpTable.Columns.Add("DataValue", Type.GetType("System.String"));
             tmpTable.Columns.Add("DataStr", Type.GetType("System.String"));
-            // Static event, so any raiser of Changestr reloads this grid.
+            // Static event, so any raiser of Changestr reloads this grid until the dialog closes.
             Dataoperate.Changestr += changestr;
+            FormClosed += delegate { Dataoperate.Changestr -= changestr; };
             LoadVariable();
         }
         internal void changestr()

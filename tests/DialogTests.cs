@@ -105,10 +105,11 @@ public class DialogTests : IDisposable
     }
 
     [Fact]
-    public void Cancel_ClosesTheDialog()
+    public void Cancel_ClosesTheDialog_AndReleasesTheChangeEvent()
     {
         form.button4.PerformClick();
         Assert.True(form.IsDisposed);
+        Assert.Null(Dataoperate.Changestr);
     }
 
     [Fact]
