@@ -106,14 +106,14 @@ namespace ZenviNo
                             // other value publishes nothing for this variable.
                             if (dataoplist[i].DataType == "Int")
                             {
-                                desData1 = Convert.ToInt32(Convert.ToInt32(Valuestr0) + Convert.ToInt32(Valuestr1));
+                                desData1 = Convert.ToInt32(Valuestr0) + Convert.ToInt32(Valuestr1);
                                 AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), desData1);
                             }
                             else if (dataoplist[i].DataType == "Double")
                             {
                                 // Double parsing and the ToString that produces the operand text
                                 // both follow the current culture's number format.
-                                desData3 = Convert.ToDouble(Convert.ToDouble(Valuestr0) + Convert.ToDouble(Valuestr1));
+                                desData3 = Convert.ToDouble(Valuestr0) + Convert.ToDouble(Valuestr1);
                                 AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), desData3);
                             }
                             else if (dataoplist[i].DataType == "String")
@@ -125,24 +125,24 @@ namespace ZenviNo
                         case VaOpera.sub:
                             if (dataoplist[i].DataType == "Int")
                             {
-                                desData1 = Convert.ToInt32(Convert.ToInt32(Valuestr0) - Convert.ToInt32(Valuestr1));
+                                desData1 = Convert.ToInt32(Valuestr0) - Convert.ToInt32(Valuestr1);
                                 AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), desData1);
                             }
                             else if (dataoplist[i].DataType == "Double")
                             {
-                                desData3 = Convert.ToDouble(Convert.ToDouble(Valuestr0) - Convert.ToDouble(Valuestr1));
+                                desData3 = Convert.ToDouble(Valuestr0) - Convert.ToDouble(Valuestr1);
                                 AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), desData3);
                             }
                             break;
                         case VaOpera.mul:
                             if (dataoplist[i].DataType == "Int")
                             {
-                                desData1 = Convert.ToInt32(Convert.ToInt32(Valuestr0) * Convert.ToInt32(Valuestr1));
+                                desData1 = Convert.ToInt32(Valuestr0) * Convert.ToInt32(Valuestr1);
                                 AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), desData1);
                             }
                             else if (dataoplist[i].DataType == "Double")
                             {
-                                desData3 = Convert.ToDouble(Convert.ToDouble(Valuestr0) * Convert.ToDouble(Valuestr1));
+                                desData3 = Convert.ToDouble(Valuestr0) * Convert.ToDouble(Valuestr1);
                                 AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), desData3);
                             }
                             break;
@@ -152,12 +152,12 @@ namespace ZenviNo
                         case VaOpera.div:
                             if (dataoplist[i].DataType == "Int")
                             {
-                                desData1 = Convert.ToInt32(Convert.ToInt32(Valuestr0) / Convert.ToInt32(Valuestr1));
+                                desData1 = Convert.ToInt32(Valuestr0) / Convert.ToInt32(Valuestr1);
                                 AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), desData1);
                             }
                             else if (dataoplist[i].DataType == "Double")
                             {
-                                desData3 = Convert.ToDouble(Convert.ToDouble(Valuestr0) / Convert.ToDouble(Valuestr1));
+                                desData3 = Convert.ToDouble(Valuestr0) / Convert.ToDouble(Valuestr1);
                                 AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), desData3);
                             }
                             break;
@@ -213,33 +213,33 @@ namespace ZenviNo
                     case VaOpera.add:
                         if (dataoplist[Selectindex - 1].DataType == "Int")
                         {
-                            desData1 = Convert.ToInt32(Convert.ToInt32(Valuestr0) + Convert.ToInt32(Valuestr1));
+                            desData1 = Convert.ToInt32(Valuestr0) + Convert.ToInt32(Valuestr1);
                             UI_Dataset.Instance.labResule.Text = desData1.ToString();
                             dataoplist[Selectindex - 1].Datavalue = desData1.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "Double")
                         {
-                            desData3 = Convert.ToDouble(Convert.ToDouble(Valuestr0) + Convert.ToDouble(Valuestr1));
+                            desData3 = Convert.ToDouble(Valuestr0) + Convert.ToDouble(Valuestr1);
                             UI_Dataset.Instance.labResule.Text = desData3.ToString();
                             dataoplist[Selectindex - 1].Datavalue = desData3.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "String")
                         {
                             desData5 = Valuestr0 + Valuestr1;
-                            UI_Dataset.Instance.labResule.Text = desData5.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData5.ToString();
+                            UI_Dataset.Instance.labResule.Text = desData5;
+                            dataoplist[Selectindex - 1].Datavalue = desData5;
                         }
                             break;
                     case VaOpera.sub:
                         if (dataoplist[Selectindex - 1].DataType == "Int")
                         {
-                            desData1 = Convert.ToInt32(Convert.ToInt32(Valuestr0) - Convert.ToInt32(Valuestr1));
+                            desData1 = Convert.ToInt32(Valuestr0) - Convert.ToInt32(Valuestr1);
                             UI_Dataset.Instance.labResule.Text = desData1.ToString();
                             dataoplist[Selectindex - 1].Datavalue = desData1.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "Double")
                         {
-                            desData3 = Convert.ToDouble(Convert.ToDouble(Valuestr0) - Convert.ToDouble(Valuestr1));
+                            desData3 = Convert.ToDouble(Valuestr0) - Convert.ToDouble(Valuestr1);
                             UI_Dataset.Instance.labResule.Text = desData3.ToString();
                             dataoplist[Selectindex - 1].Datavalue = desData3.ToString();
                         }
@@ -247,13 +247,13 @@ namespace ZenviNo
                     case VaOpera.mul:
                         if (dataoplist[Selectindex - 1].DataType == "Int")
                         {
-                            desData1 = Convert.ToInt32(Convert.ToInt32(Valuestr0) * Convert.ToInt32(Valuestr1));
+                            desData1 = Convert.ToInt32(Valuestr0) * Convert.ToInt32(Valuestr1);
                             UI_Dataset.Instance.labResule.Text = desData1.ToString();
                             dataoplist[Selectindex - 1].Datavalue = desData1.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "Double")
                         {
-                            desData3 = Convert.ToDouble(Convert.ToDouble(Valuestr0) * Convert.ToDouble(Valuestr1));
+                            desData3 = Convert.ToDouble(Valuestr0) * Convert.ToDouble(Valuestr1);
                             UI_Dataset.Instance.labResule.Text = desData3.ToString();
                             dataoplist[Selectindex - 1].Datavalue = desData3.ToString();
                         }
@@ -261,13 +261,13 @@ namespace ZenviNo
                     case VaOpera.div:
                         if (dataoplist[Selectindex - 1].DataType == "Int")
                         {
-                            desData1 = Convert.ToInt32(Convert.ToInt32(Valuestr0) / Convert.ToInt32(Valuestr1));
+                            desData1 = Convert.ToInt32(Valuestr0) / Convert.ToInt32(Valuestr1);
                             UI_Dataset.Instance.labResule.Text = desData1.ToString();
                             dataoplist[Selectindex - 1].Datavalue = desData1.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "Double")
                         {
-                            desData3 = Convert.ToDouble(Convert.ToDouble(Valuestr0) / Convert.ToDouble(Valuestr1));
+                            desData3 = Convert.ToDouble(Valuestr0) / Convert.ToDouble(Valuestr1);
                             UI_Dataset.Instance.labResule.Text = desData3.ToString();
                             dataoplist[Selectindex - 1].Datavalue = desData3.ToString();
                         }
