@@ -64,9 +64,6 @@ namespace ZenviNo
                 // Existing outputs are cleared first, so a variable that fails or is skipped
                 // leaves no stale value behind from an earlier run.
                 DelectOutput();
-                int desData1 = 0;
-                double desData3 = 0d;
-                string desData5 = "";
 
                 // Fetched lazily because the field does not survive serialization.
                 if (unitCell == null) unitCell = GetJoeName();
@@ -106,44 +103,37 @@ namespace ZenviNo
                             // other value publishes nothing for this variable.
                             if (dataoplist[i].DataType == "Int")
                             {
-                                desData1 = Convert.ToInt32(Valuestr0) + Convert.ToInt32(Valuestr1);
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), desData1);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), Convert.ToInt32(Valuestr0) + Convert.ToInt32(Valuestr1));
                             }
                             else if (dataoplist[i].DataType == "Double")
                             {
                                 // Double parsing and the ToString that produces the operand text
                                 // both follow the current culture's number format.
-                                desData3 = Convert.ToDouble(Valuestr0) + Convert.ToDouble(Valuestr1);
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), desData3);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), Convert.ToDouble(Valuestr0) + Convert.ToDouble(Valuestr1));
                             }
                             else if (dataoplist[i].DataType == "String")
                             {
-                                desData5 = Valuestr0 + Valuestr1;
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.String.ToString(), desData5);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.String.ToString(), Valuestr0 + Valuestr1);
                             }
                             break;
                         case VaOpera.sub:
                             if (dataoplist[i].DataType == "Int")
                             {
-                                desData1 = Convert.ToInt32(Valuestr0) - Convert.ToInt32(Valuestr1);
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), desData1);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), Convert.ToInt32(Valuestr0) - Convert.ToInt32(Valuestr1));
                             }
                             else if (dataoplist[i].DataType == "Double")
                             {
-                                desData3 = Convert.ToDouble(Valuestr0) - Convert.ToDouble(Valuestr1);
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), desData3);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), Convert.ToDouble(Valuestr0) - Convert.ToDouble(Valuestr1));
                             }
                             break;
                         case VaOpera.mul:
                             if (dataoplist[i].DataType == "Int")
                             {
-                                desData1 = Convert.ToInt32(Valuestr0) * Convert.ToInt32(Valuestr1);
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), desData1);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), Convert.ToInt32(Valuestr0) * Convert.ToInt32(Valuestr1));
                             }
                             else if (dataoplist[i].DataType == "Double")
                             {
-                                desData3 = Convert.ToDouble(Valuestr0) * Convert.ToDouble(Valuestr1);
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), desData3);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), Convert.ToDouble(Valuestr0) * Convert.ToDouble(Valuestr1));
                             }
                             break;
                         // Int division truncates toward zero, so 7 / 2 gives 3 and -7 / 2 gives
@@ -152,13 +142,11 @@ namespace ZenviNo
                         case VaOpera.div:
                             if (dataoplist[i].DataType == "Int")
                             {
-                                desData1 = Convert.ToInt32(Valuestr0) / Convert.ToInt32(Valuestr1);
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), desData1);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.Int.ToString(), Convert.ToInt32(Valuestr0) / Convert.ToInt32(Valuestr1));
                             }
                             else if (dataoplist[i].DataType == "Double")
                             {
-                                desData3 = Convert.ToDouble(Valuestr0) / Convert.ToDouble(Valuestr1);
-                                AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), desData3);
+                                AddOutPutParam(dataoplist[i].Dataname, DataType.Double.ToString(), Convert.ToDouble(Valuestr0) / Convert.ToDouble(Valuestr1));
                             }
                             break;
                     }
