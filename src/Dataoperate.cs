@@ -26,7 +26,7 @@ namespace ZenviNo
         /// fetch it again then.
         /// </summary>
         [NonSerialized]
-        Cthread unitCell;
+        Cthread job;
         /// <summary>
         /// Returns the prefix followed by the lowest unused number from 0 to 999. With "Int0" and
         /// "Int1" taken, "Int" gives "Int2", and a gap is reused first. If all 1000 names are taken
@@ -36,17 +36,17 @@ namespace ZenviNo
         {
             for (int i = 0; i < 1000; i++)
             {
-                var flag = false;
+                var taken = false;
                 for (int j = 0; j < dataoplist.Count; j++)
                 {
                     // Names compare by exact, case-sensitive string equality.
                     if (dataoplist[j].Dataname == type + i)
                     {
-                        flag = true;
+                        taken = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!taken)
                 {
                     return type + i;
                 }
@@ -66,7 +66,7 @@ namespace ZenviNo
                 DelectOutput();
 
                 // Fetched lazily because the field does not survive serialization.
-                if (unitCell == null) unitCell = GetJoeName();
+                if (job == null) job = GetJoeName();
                 for (int i = 0; i < dataoplist.Count; i++)
                 {
                     // An operand whose link is blank is "0" rather than reading a step output.
@@ -170,11 +170,11 @@ namespace ZenviNo
                 // until GetData runs again.
                 DelectOutput();
                 string Valuestr0 = "0", Valuestr1 = "0";  
-                int desData1 = 0;
-                double desData3 = 0d;
-                string desData5 = "";
+                int intResult = 0;
+                double doubleResult = 0d;
+                string stringResult = "";
 
-                if (unitCell == null) unitCell = GetJoeName();
+                if (job == null) job = GetJoeName();
                 // Selectindex is one-based here; entry Selectindex - 1 is the variable being
                 // previewed.
                 if (dataoplist[Selectindex-1].Linkstr0 != null && dataoplist[Selectindex - 1].Linkstr0 != string.Empty)
@@ -201,63 +201,63 @@ namespace ZenviNo
                     case VaOpera.add:
                         if (dataoplist[Selectindex - 1].DataType == "Int")
                         {
-                            desData1 = Convert.ToInt32(Valuestr0) + Convert.ToInt32(Valuestr1);
-                            UI_Dataset.Instance.labResule.Text = desData1.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData1.ToString();
+                            intResult = Convert.ToInt32(Valuestr0) + Convert.ToInt32(Valuestr1);
+                            UI_Dataset.Instance.labResule.Text = intResult.ToString();
+                            dataoplist[Selectindex - 1].Datavalue = intResult.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "Double")
                         {
-                            desData3 = Convert.ToDouble(Valuestr0) + Convert.ToDouble(Valuestr1);
-                            UI_Dataset.Instance.labResule.Text = desData3.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData3.ToString();
+                            doubleResult = Convert.ToDouble(Valuestr0) + Convert.ToDouble(Valuestr1);
+                            UI_Dataset.Instance.labResule.Text = doubleResult.ToString();
+                            dataoplist[Selectindex - 1].Datavalue = doubleResult.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "String")
                         {
-                            desData5 = Valuestr0 + Valuestr1;
-                            UI_Dataset.Instance.labResule.Text = desData5;
-                            dataoplist[Selectindex - 1].Datavalue = desData5;
+                            stringResult = Valuestr0 + Valuestr1;
+                            UI_Dataset.Instance.labResule.Text = stringResult;
+                            dataoplist[Selectindex - 1].Datavalue = stringResult;
                         }
                             break;
                     case VaOpera.sub:
                         if (dataoplist[Selectindex - 1].DataType == "Int")
                         {
-                            desData1 = Convert.ToInt32(Valuestr0) - Convert.ToInt32(Valuestr1);
-                            UI_Dataset.Instance.labResule.Text = desData1.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData1.ToString();
+                            intResult = Convert.ToInt32(Valuestr0) - Convert.ToInt32(Valuestr1);
+                            UI_Dataset.Instance.labResule.Text = intResult.ToString();
+                            dataoplist[Selectindex - 1].Datavalue = intResult.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "Double")
                         {
-                            desData3 = Convert.ToDouble(Valuestr0) - Convert.ToDouble(Valuestr1);
-                            UI_Dataset.Instance.labResule.Text = desData3.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData3.ToString();
+                            doubleResult = Convert.ToDouble(Valuestr0) - Convert.ToDouble(Valuestr1);
+                            UI_Dataset.Instance.labResule.Text = doubleResult.ToString();
+                            dataoplist[Selectindex - 1].Datavalue = doubleResult.ToString();
                         }
                         break;
                     case VaOpera.mul:
                         if (dataoplist[Selectindex - 1].DataType == "Int")
                         {
-                            desData1 = Convert.ToInt32(Valuestr0) * Convert.ToInt32(Valuestr1);
-                            UI_Dataset.Instance.labResule.Text = desData1.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData1.ToString();
+                            intResult = Convert.ToInt32(Valuestr0) * Convert.ToInt32(Valuestr1);
+                            UI_Dataset.Instance.labResule.Text = intResult.ToString();
+                            dataoplist[Selectindex - 1].Datavalue = intResult.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "Double")
                         {
-                            desData3 = Convert.ToDouble(Valuestr0) * Convert.ToDouble(Valuestr1);
-                            UI_Dataset.Instance.labResule.Text = desData3.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData3.ToString();
+                            doubleResult = Convert.ToDouble(Valuestr0) * Convert.ToDouble(Valuestr1);
+                            UI_Dataset.Instance.labResule.Text = doubleResult.ToString();
+                            dataoplist[Selectindex - 1].Datavalue = doubleResult.ToString();
                         }
                         break;
                     case VaOpera.div:
                         if (dataoplist[Selectindex - 1].DataType == "Int")
                         {
-                            desData1 = Convert.ToInt32(Valuestr0) / Convert.ToInt32(Valuestr1);
-                            UI_Dataset.Instance.labResule.Text = desData1.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData1.ToString();
+                            intResult = Convert.ToInt32(Valuestr0) / Convert.ToInt32(Valuestr1);
+                            UI_Dataset.Instance.labResule.Text = intResult.ToString();
+                            dataoplist[Selectindex - 1].Datavalue = intResult.ToString();
                         }
                         else if (dataoplist[Selectindex - 1].DataType == "Double")
                         {
-                            desData3 = Convert.ToDouble(Valuestr0) / Convert.ToDouble(Valuestr1);
-                            UI_Dataset.Instance.labResule.Text = desData3.ToString();
-                            dataoplist[Selectindex - 1].Datavalue = desData3.ToString();
+                            doubleResult = Convert.ToDouble(Valuestr0) / Convert.ToDouble(Valuestr1);
+                            UI_Dataset.Instance.labResule.Text = doubleResult.ToString();
+                            dataoplist[Selectindex - 1].Datavalue = doubleResult.ToString();
                         }
                         break;
                 }
