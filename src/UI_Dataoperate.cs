@@ -84,14 +84,14 @@ namespace ZenviNo
 
                 for (int i = 0; i < dataoperate.dataoplist.Count; i++)
                 {
-                    int self = dgv_Value.Rows.Add();
+                    int row = dgv_Value.Rows.Add();
                     // Cell indexes follow the column order: type, name, expression, result,
                     // description.
-                    dgv_Value.Rows[self].Cells[0].Value = dataoperate.dataoplist[i].DataType;
-                    dgv_Value.Rows[self].Cells[1].Value = dataoperate.dataoplist[i].Dataname;
-                    dgv_Value.Rows[self].Cells[2].Value = dataoperate.dataoplist[i].Dataoperate;
-                    dgv_Value.Rows[self].Cells[3].Value = dataoperate.dataoplist[i].Datavalue;
-                    dgv_Value.Rows[self].Cells[4].Value = dataoperate.dataoplist[i].Datascr;
+                    dgv_Value.Rows[row].Cells[0].Value = dataoperate.dataoplist[i].DataType;
+                    dgv_Value.Rows[row].Cells[1].Value = dataoperate.dataoplist[i].Dataname;
+                    dgv_Value.Rows[row].Cells[2].Value = dataoperate.dataoplist[i].Dataoperate;
+                    dgv_Value.Rows[row].Cells[3].Value = dataoperate.dataoplist[i].Datavalue;
+                    dgv_Value.Rows[row].Cells[4].Value = dataoperate.dataoplist[i].Datascr;
                 }
             }
             catch (Exception ex)
@@ -161,9 +161,7 @@ namespace ZenviNo
             if (e.RowIndex < 0)
                 return;
 
-            {
-                dataoperate.Selectindex = e.RowIndex + 1;
-            }
+            dataoperate.Selectindex = e.RowIndex + 1;
         }
 
         private void button9_Click(object sender, EventArgs e)
