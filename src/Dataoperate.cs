@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Timers;
-using System.Windows.Forms;
 using ToolBase;
 
 namespace ZenviNo
